@@ -1,0 +1,118 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace DesktopTube
+{
+    class WebHistory
+    {
+        public static List<HistoryInfo> GetHistory(HistoryDirection Dir, System.Windows.Forms.WebBrowser webBrowser)
+        {
+            List<HistoryInfo> hilist = new List<HistoryInfo>();
+
+
+            SHDocVw.IWebBrowser2 wb = null;
+
+            // The WebBrowser must have created its ActiveX instance before this call.
+            wb = (SHDocVw.IWebBrowser2)(webBrowser.ActiveXInstance);
+
+            IServiceProvider isp = wb as IServiceProvider;
+            // Each early return gives back the empty list, so callers never receive null.
+            if (isp == null) return hilist;
+
+            IntPtr lObjPtr = IntPtr.Zero;
+            int lRes = isp.QueryService(ref SID_STravelLogCursor, ref IID_ITravelLogStg, out lObjPtr);
+            // Both the HRESULT and the pointer are checked, because a failed query can leave
+            // either one unset.
+            if ((lObjPtr == IntPtr.Zero) || (lRes != 0)) return hilist;
+                 
+            ITravelLogStg tls = Marshal.GetObjectForIUnknown(lObjPtr) as ITravelLogStg;
+            if (tls != null)
+            {
+                int lActualEntryCount = 0;
+
+
+                if (Dir == HistoryDirection.HistBack) tls.GetCount((int)TLENUMF.TLEF_RELATIVE_BACK, out lActualEntryCount);
+                else tls.GetCount((int)TLENUMF.TLEF_RELATIVE_FORE, out lActualEntryCount);
+
+                // When there are no entries in the chosen direction, nothing is enumerated.
+                if (lActualEntryCount == 0) return hilist;
+
+
+                IEnumTravelLogEntry itle = null;
+ 
+
+                if (Dir == HistoryDirection.HistBack) tls.EnumEntries((int)TLENUMF.TLEF_RELATIVE_BACK, out itle);
+                else tls.EnumEntries((int)TLENUMF.TLEF_RELATIVE_FORE, out itle);
+
+                if (itle == null) return hilist;
+
+ 
+                lRes = 0;
+                ITravelLogEntry itl = null;
+                int pceltFetched = 0;
+                IntPtr ntpStr = IntPtr.Zero;
+                IntPtr ntpStr2 = IntPtr.Zero;
+
+                lRes = itle.Next(1, out itl, out pceltFetched);
+
+                // A failing HRESULT throws, but S_FALSE (1) passes and ends the loop, since the
+                // loop runs only while the result is 0.
+                Marshal.ThrowExceptionForHR(lRes);
+                int counter = 0;
+                while (lRes == 0)
+                {
+                    if (itl != null)
+                    {
+                        HistoryInfo hi;
+                        hi = new HistoryInfo();
+
+                        ntpStr = IntPtr.Zero;
+                        ntpStr2 = IntPtr.Zero;
+
+                        itl.GetTitle(out ntpStr);
+                        itl.GetURL(out ntpStr2);
+
+
+                        // Entries missing a title or a URL are skipped, so the list can hold fewer
+                        // items than the count reported.
+                        if ((ntpStr2 != IntPtr.Zero) && (ntpStr != IntPtr.Zero))
+                        {
+                            hi.Url = Marshal.PtrToStringUni(ntpStr2);
+                            hi.Title = Marshal.PtrToStringUni(ntpStr);
+                            hilist.Add(hi);
+                        }
+                    }
+                    lRes = itle.Next(1, out itl, out pceltFetched);
+
+                    Marshal.ThrowExceptionForHR(lRes);
+                    counter++;
+            }
+            // The enumerator and the storage are released only on the path that reaches this
+            // point.
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(itle);
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(tls);
+            }
+            return hilist;
+        }
+        public enum HistoryDirection
+        {
+            HistBack = 0, HistFore = 1
+        }
+
+        public struct HistoryInfo
+        {
+            public string Title;
+            public string Url;
+        }
+
+        #region Dll Import
+        /// <summary>
+        /// The service ID and the interface ID share the same GUID value.
+        /// </summary>
+        public static Guid IID_ITravelLogStg = new Guid("7EBFDD80-AD18-11d3-A4C5-00C04F72D6B8");
+        public static Guid SID_STravelLogCursor = new Guid("7EBFDD80-AD18-11d3-A4C5-00C04F72D6B8");
+        #endregion
+    }
+}
