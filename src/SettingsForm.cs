@@ -30,8 +30,8 @@ namespace DesktopTube
         /// </summary>
         static string m_CheckedRadioButton = "";
         /// <summary>
-        /// Static as well. The constructor does not reload it from the parent, so a new dialog
-        /// shows the value this field holds at that moment.
+        /// Static as well. The constructor reloads it from the parent, as it does the radio
+        /// choice.
         /// </summary>
         static bool m_CheckedCheckButton = false;
         /// <summary>
@@ -47,6 +47,7 @@ namespace DesktopTube
             m_ParentForm = Parent;
             // The radio choice must be copied before LoadDataForm reads it.
             m_CheckedRadioButton = m_ParentForm.m_CheckedRadioButton;
+            m_CheckedCheckButton = m_ParentForm.m_CheckedCheckButton;
 
             LoadDataForm();
         }

@@ -38,12 +38,11 @@ namespace DesktopTube
                 // The foreground is drawn 14 px high, no matter how tall the control is.
                 g.DrawImage(imgF, new Rectangle(0, 0, Convert.ToInt32(fLen), 14), 0, 0, Convert.ToInt32(fLen), imgB.Height, GraphicsUnit.Pixel);
 
-                // The tip image is drawn at x = 0, so the width computed from Value2 and Maximum2
-                // does not affect where it appears.
+                // The tip image is drawn at the position computed from Value2 and Maximum2.
                 if (intValue2 > 0)
                 {
                     fLen = Convert.ToSingle(intLen) * Convert.ToSingle(intValue2) / Convert.ToSingle(intMax2);
-                    Rectangle r = new Rectangle(0, (this.Height - imgT.Height) / 2, imgT.Width, imgT.Height);
+                    Rectangle r = new Rectangle(Convert.ToInt32(fLen), (this.Height - imgT.Height) / 2, imgT.Width, imgT.Height);
                     g.DrawImage(imgT, r, 0, 0, imgT.Width, imgT.Height, GraphicsUnit.Pixel);
                 }
             }

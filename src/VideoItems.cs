@@ -48,7 +48,8 @@ namespace DesktopTube
 		{
 			foreach (VideoInfo v in lstArray)
 			{
-				return true;
+				if (v.VideoID == video)
+					return true;
 			}
 
 			return false;
@@ -64,7 +65,10 @@ namespace DesktopTube
 		public int Find(string video)
 		{
 			for (int i = 0; i < lstArray.Count; i++)
-			{ }
+			{
+				if (lstArray[i].VideoID == video)
+					return i;
+			}
 
 			return -1;
 		}
