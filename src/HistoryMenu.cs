@@ -59,11 +59,41 @@ namespace DesktopTube
         [return: MarshalAs(UnmanagedType.I4)]
         int GetURL(out IntPtr ppszURL);
     }
+
+    /// <summary>
+    /// The methods keep the order of the Windows interface, since COM calls them by slot.
+    /// </summary>
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("7EBFDD80-AD18-11d3-A4C5-00C04F72D6B8")]
+    [ComVisible(true)]
+    public interface ITravelLogStg
+    {
+        [PreserveSig]
+        int CreateEntry([MarshalAs(UnmanagedType.LPWStr)] string pszUrl, [MarshalAs(UnmanagedType.LPWStr)] string pszTitle,
+            ITravelLogEntry ptleRelativeTo, [MarshalAs(UnmanagedType.Bool)] bool fPrepend, out ITravelLogEntry pptle);
+
+        [PreserveSig]
+        int TravelTo(ITravelLogEntry ptle);
+
+        [PreserveSig]
+        int EnumEntries(int flags, out IEnumTravelLogEntry ppenum);
+
+        [PreserveSig]
+        int FindEntries(int flags, [MarshalAs(UnmanagedType.LPWStr)] string pszUrl, out IEnumTravelLogEntry ppenum);
+
+        [PreserveSig]
+        int GetCount(int flags, [MarshalAs(UnmanagedType.U4)] out int pcEntries);
+
+        [PreserveSig]
+        int RemoveEntry(ITravelLogEntry ptle);
+
+        [PreserveSig]
+        int GetRelativeEntry(int iOffset, out ITravelLogEntry ptle);
+    }
     #endregion Interop library
 
     #region IE history list with menu
 
-    public enum TLMENUF
+    public enum TLENUMF
     {
         TLEF_RELATIVE_INCLUDE_CURRENT = 0x00000001,
         TLEF_RELATIVE_BACK = 0x00000010,

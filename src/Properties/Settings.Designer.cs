@@ -12,5 +12,13 @@ namespace DesktopTube.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8642/feeds/api/videos")]
+        public string VideoFeedUrl {
+            get {
+                return ((string)(this["VideoFeedUrl"]));
+            }
+        }
     }
 }
