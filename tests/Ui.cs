@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Concurrent;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DesktopTube.Tests
+{
+    /// <summary>
+    /// Runs test bodies on one long-lived UI thread, as the program runs on its one main thread,
+    /// and starts the stand-in video server that the setting VideoFeedUrl names.
+    /// </summary>
+    public static class Ui
+    {
+        public const int Port = 18642;
+        public static readonly string Server = "http://localhost:" + Port;
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+        private static System.Net.HttpListener Listener;
+
+        static Ui()
+        {
+            Thread thread = new Thread(() => { foreach (Action a in Work.GetConsumingEnumerable()) a(); });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Properties.Settings.Default["VideoFeedUrl"] = Server + "/feeds/api/videos";
+            StartServer();
+        }
+
+        public static void StartServer()
+        {
+            Listener = VideoServer.Program.Start(Port);
+        }
+
+        public static void StopServer()
+        {
+            Listener.Stop();
+            Listener.Close();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                Work.Add(() => { try { body(); } catch (Exception ex) { error = ex; } done.Set(); });
+                done.WaitOne();
+            }
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// Pumps the window messages until the condition holds or ten seconds have passed.
+        /// </summary>
+        public static bool Until(Func<bool> condition)
+        {
+            DateTime deadline = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < deadline)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+    }
+}
