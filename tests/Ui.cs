@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -69,6 +70,44 @@ namespace DesktopTube.Tests
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        public static frmMain Open()
+        {
+            frmMain form = new frmMain();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
+        /// Raises a protected event method of a control, as a click of the user does.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
+        public static void Menu(VideoItem item, string text)
+        {
+            foreach (ToolStripItem menuItem in item.ContextMenuStrip.Items)
+                if (menuItem.Text == text)
+                    menuItem.PerformClick();
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        public static VideoItemListControl Search(frmMain form, string words)
+        {
+            VideoItemListControl list = Find<VideoItemListControl>(form, "SearchResultList");
+            Find<TextBox>(form, "SearchTextBox").Text = words;
+            Find<Button>(form, "SearchButton").PerformClick();
+            Until(() => Find<Button>(form, "SearchButton").Enabled);
+            return list;
         }
     }
 }
