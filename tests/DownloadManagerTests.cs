@@ -123,8 +123,11 @@ namespace DesktopTube.Tests
                 frmDownloadManager dm = frmDownloadManager.Instance();
                 dm.Show();
                 GlacialList list = List(dm);
-                dm.AddEntry(Video("trv001"), Dest("del0"));
-                dm.AddEntry(Video("trv001"), Dest("del1"));
+                // The largest file, so that both transfers still run when the row goes.
+                VideoInfo large = Video("trv001");
+                large.VideoUrl += "&fmt=35";
+                dm.AddEntry(large, Dest("del0"));
+                dm.AddEntry(large, Dest("del1"));
                 Assert.True(TickUntil(dm, () => Status(list.Items[0]).EndsWith("%...") && Status(list.Items[1]).EndsWith("%...")));
                 WebClient first = Web(list.Items[0]), second = Web(list.Items[1]);
                 ToolStripMenuItem remove = (ToolStripMenuItem)Get(dm, "removeDownloadToolStripMenuItem");

@@ -22,11 +22,20 @@ namespace DesktopTube.Tests
 
         static Ui()
         {
-            Thread thread = new Thread(() => { foreach (Action a in Work.GetConsumingEnumerable()) a(); });
+            // Like Application.Run, the thread posts callbacks (such as WebClient's) to itself.
+            Thread thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action a in Work.GetConsumingEnumerable())
+                    a();
+            });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Properties.Settings.Default["VideoFeedUrl"] = Server + "/feeds/api/videos";
+            // Utility.GetRedirect leaves its response open, holding one of the two connections a
+            // host gets by default, which would hold up the downloads of later tests.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 20;
             StartServer();
         }
 
