@@ -123,7 +123,8 @@ namespace DesktopTube
             {
                 this.picThumbnail.Visible = false;
                 this.lblLength.Visible = false;
-                this.lblTitle.SetBounds(this.picThumbnail.Left, this.lblTitle.Top, this.lblTitle.Right - this.picThumbnail.Left, this.lblTitle.Height);
+                this.lblTitle.SetBounds(this.picThumbnail.Left, 0, this.lblTitle.Right - this.picThumbnail.Left, this.lblNumber.Height);
+                this.lblTitle.TextAlign = ContentAlignment.MiddleLeft;
             }
             else if (this.Info.Thumbnail.Length > 0)
             {
@@ -158,6 +159,15 @@ namespace DesktopTube
             return key == Keys.Up || key == Keys.Down || key == Keys.Enter || base.IsInputKey(keyData);
         }
 
+        protected override void WndProc(ref Message m)
+        {
+            // WM_MOUSEWHEEL is not passed on to base: Mono would bubble it to the list as well and scroll twice.
+            if (m.Msg == 0x020A)
+                this.OnMouseWheel(new HandledMouseEventArgs(MouseButtons.None, 0, 0, 0, (short)((long)m.WParam >> 16)));
+            else
+                base.WndProc(ref m);
+        }
+
         private void Raise(EventHandler handler)
         {
             if (handler != null)
@@ -177,7 +187,7 @@ namespace DesktopTube
 
         private void VideoItem_MouseWheel(object sender, MouseEventArgs e)
         {
-            // Handled keeps the wheel from bubbling up to the list a second time.
+            // Handled keeps a child's wheel from bubbling up to the list a second time.
             HandledMouseEventArgs he = e as HandledMouseEventArgs;
             if (he != null)
                 he.Handled = true;
