@@ -18,7 +18,6 @@ namespace DesktopTube.Tests
         public const int Port = 18642;
         public static readonly string Server = "http://localhost:" + Port;
         private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
-        private static System.Net.HttpListener Listener;
 
         static Ui()
         {
@@ -36,18 +35,7 @@ namespace DesktopTube.Tests
             // Utility.GetRedirect leaves its response open, holding one of the two connections a
             // host gets by default, which would hold up the downloads of later tests.
             System.Net.ServicePointManager.DefaultConnectionLimit = 20;
-            StartServer();
-        }
-
-        public static void StartServer()
-        {
-            Listener = VideoServer.Program.Start(Port);
-        }
-
-        public static void StopServer()
-        {
-            Listener.Stop();
-            Listener.Close();
+            VideoServer.Program.Start(Port);
         }
 
         public static void Run(Action body)

@@ -31,11 +31,6 @@ namespace CustomControls.Controls
 
         public AddonWindowLocation StartLocation { get; set; }
 
-        public DialogResult ShowDialog()
-        {
-            return this.ShowDialog(null);
-        }
-
         /// <summary>
         /// Shows the dialog. OK is answered only when a file name was chosen or typed.
         /// </summary>

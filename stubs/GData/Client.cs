@@ -29,8 +29,6 @@ namespace Google.GData.Client
     {
         private readonly AtomEntryCollection entries = new AtomEntryCollection();
 
-        public int TotalResults { get; set; }
-
         public AtomEntryCollection Entries
         {
             get { return this.entries; }
@@ -38,7 +36,7 @@ namespace Google.GData.Client
     }
 
     /// <summary>
-    /// A search against a feed address: words, 1-based start index and page size.
+    /// A search against a feed address: words and page size, from the first result.
     /// </summary>
     public class FeedQuery
     {
@@ -47,13 +45,10 @@ namespace Google.GData.Client
         public FeedQuery(string baseUri)
         {
             this.baseUri = baseUri;
-            this.StartIndex = 1;
             this.NumberToRetrieve = 10;
         }
 
         public string Query { get; set; }
-
-        public int StartIndex { get; set; }
 
         public int NumberToRetrieve { get; set; }
 
@@ -62,7 +57,7 @@ namespace Google.GData.Client
             get
             {
                 return new Uri(this.baseUri + "?q=" + Uri.EscapeDataString(this.Query ?? "")
-                    + "&start-index=" + this.StartIndex + "&max-results=" + this.NumberToRetrieve);
+                    + "&start-index=1&max-results=" + this.NumberToRetrieve);
             }
         }
     }

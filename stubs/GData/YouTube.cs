@@ -60,7 +60,6 @@ namespace Google.GData.YouTube
     public class YouTubeService : Service
     {
         private static readonly XNamespace Atom = "http://www.w3.org/2005/Atom";
-        private static readonly XNamespace OpenSearch = "http://a9.com/-/spec/opensearchrss/1.0/";
         private static readonly XNamespace Media = "http://search.yahoo.com/mrss/";
         private static readonly XNamespace Yt = "http://gdata.youtube.com/schemas/2007";
 
@@ -94,7 +93,6 @@ namespace Google.GData.YouTube
             }
 
             YouTubeFeed feed = new YouTubeFeed();
-            feed.TotalResults = (int?)root.Element(OpenSearch + "totalResults") ?? 0;
             foreach (XElement e in root.Elements(Atom + "entry"))
             {
                 YouTubeEntry entry = new YouTubeEntry();
