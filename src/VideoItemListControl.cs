@@ -266,6 +266,8 @@ namespace DesktopTube
                 this.ListPanel.Controls.Remove(vi);
             this.m_VideoItemList.Clear();
             this.m_SelectedItem = null;
+            // A new list is shown from its first row.
+            this.m_FirstItemDisplay = 0;
         }
 
             /// <summary>
@@ -347,6 +349,8 @@ namespace DesktopTube
                             // end of the list encountered
                             TargetVi = this.m_VideoItemList[0];
                             this.m_NowPlayingVideo.Info.PlayNow = false;
+                            m_NowPlayingVideo = TargetVi;
+                            this.m_NowPlayingVideo.Info.PlayNow = true;
                             break;
                         }
                         else
@@ -664,7 +668,8 @@ namespace DesktopTube
             else if (e.KeyCode == System.Windows.Forms.Keys.Down)
             {
                 newSelIndex = selIndex + 1;
-                if (selIndex < this.m_VideoItemList.Count - 1)
+                // As with Up, nothing moves when no item is selected (−1).
+                if (selIndex >= 0 && selIndex < this.m_VideoItemList.Count - 1)
                 {
                     this.m_VideoItemList[selIndex].Selected = false;
                     this.m_VideoItemList[newSelIndex].Selected = true;

@@ -63,6 +63,12 @@ namespace DesktopTube.Tests
                 Assert.True(list.m_VideoItemList[7].Visible);
                 list.VideoItemListControl_KeyUp(list, new KeyEventArgs(Keys.Up));
                 Assert.True(list.m_VideoItemList[5].Selected);
+
+                // A new, shorter list is shown from its top, and Down with no row selected moves nothing.
+                Ui.Search(form, "guitar");
+                Assert.True(list.m_VideoItemList[0].Visible);
+                list.VideoItemListControl_KeyUp(list, new KeyEventArgs(Keys.Down));
+                Assert.DoesNotContain(list.m_VideoItemList, vi => vi.Selected);
                 form.Close();
             });
         }
@@ -101,6 +107,12 @@ namespace DesktopTube.Tests
                 Ui.Find<Button>(form, "StopButton").PerformClick();
                 Assert.False(list.m_VideoItemList[1].Info.PlayNow);
                 Assert.Equal("0:00 / 5:01", timePos.Text);
+
+                // Past the last row the list starts again at the first, which then plays.
+                Ui.Raise(list.m_VideoItemList[list.m_VideoItemList.Count - 1], "OnDoubleClick", EventArgs.Empty);
+                Assert.Same(first, list.NextItem(true));
+                Assert.Same(first, list.m_NowPlayingVideo);
+                Assert.True(first.Info.PlayNow);
                 form.Close();
             });
         }
