@@ -142,10 +142,11 @@ namespace DesktopTube
                 {
                     // If the save file cannot be read or parsed, the error is swallowed and the
                     // form starts with the items added before the failure.
+                    FileStream ReadFileStream = null;
                     try
                     {
                         // Create a new file stream for reading the XML file
-                        FileStream ReadFileStream = new FileStream(frmDownloadManager.SaveFilePath, FileMode.Open);
+                        ReadFileStream = new FileStream(frmDownloadManager.SaveFilePath, FileMode.Open);
 
                         // Load our object
                         List<frmDownloadManager.DownloadInfo> m_List =
@@ -165,6 +166,9 @@ namespace DesktopTube
                     }
                     catch (Exception ex)
                     {
+                        // The file is closed even when it cannot be parsed.
+                        if (ReadFileStream != null)
+                            ReadFileStream.Close();
                     }
                 }
             }
@@ -337,8 +341,8 @@ namespace DesktopTube
                     }
                 }
                 
-                // Check to see if this item is downloading
-                if (Info.Status == DownloadInfo.DownloadStatus.Downloading )
+                // Check to see if this item is downloading, or has failed
+                if (Info.Status == DownloadInfo.DownloadStatus.Downloading || Info.Status == DownloadInfo.DownloadStatus.Error)
                 {
                     // do nothing
                 }
@@ -405,12 +409,19 @@ namespace DesktopTube
         private void DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
             // Only a download with no error is marked Completed and so has its row removed and its
-            // slot freed.
+            // slot freed by the scheduler. A failed or cancelled one is marked Error, which the
+            // scheduler leaves alone, and frees its slot here.
+            GLItem Item = e.UserState as GLItem;
             if (e.Error == null)
             {
-                GLItem Item = e.UserState as GLItem;
                 (Item.Tag as DownloadInfo).Status = DownloadInfo.DownloadStatus.Completed;
                 Item.SubItems[2].Text = "Complete"; // update its status
+            }
+            else
+            {
+                (Item.Tag as DownloadInfo).Status = DownloadInfo.DownloadStatus.Error;
+                Item.SubItems[2].Text = "Error";
+                m_nDownloading--;
             }
         }
 
@@ -430,16 +441,16 @@ namespace DesktopTube
         private const int MAX_DOWNLOADS = 5;
 
         /// <summary>
-        /// This counts downloads that have started and have not yet been seen as Completed by the
-        /// scheduler.
+        /// This counts downloads that have started and have neither failed nor been seen as
+        /// Completed by the scheduler.
         /// </summary>
         private int m_nDownloading = 0;
 
         private void frmDownloadManager_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Unless the owner is closing, the window is only hidden. The singleton, its timer and
-            // running downloads stay alive.
-            if (e.CloseReason != CloseReason.FormOwnerClosing)
+            // When the user closes it, the window is only hidden. The singleton, its timer and
+            // running downloads stay alive. Its owner, the system or an exit closes it.
+            if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 this.Visible = false;

@@ -148,6 +148,15 @@ namespace DesktopTube.Tests
                 list.ContextMenuStrip.Close();
                 Assert.Equal(0, list.Items.Count);
                 Assert.True(Ui.Until(() => !second.IsBusy));
+
+                // The removed downloads and three that fail give their slots back.
+                foreach (string missing in new[] { "none1", "none2", "none3" })
+                    dm.AddEntry(Video(missing), Dest(missing));
+                string after = Dest("after");
+                dm.AddEntry(Video("cat001"), after);
+                Assert.True(TickUntil(dm, () => list.Items.Count == 3));
+                Assert.Equal("Error", Status(list.Items[0]));
+                Assert.Equal(30 * 1000, new FileInfo(after).Length);
                 dm.Close();
                 Assert.False(dm.Visible);
             });

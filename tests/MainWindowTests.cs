@@ -200,6 +200,10 @@ namespace DesktopTube.Tests
                 manager.Close();
                 Assert.False(manager.Visible);
                 Assert.False(manager.IsDisposed);
+                // The system shutting down, or an exit, is not held up by the window.
+                FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                Ui.Raise(manager, "OnFormClosing", shutdown);
+                Assert.False(shutdown.Cancel);
                 form.Close();
             });
         }
