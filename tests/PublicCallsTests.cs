@@ -16,7 +16,9 @@ namespace DesktopTube.Tests
             string page = Utility.GetPage(player);
             Assert.Equal("Cat meets a cucumber", Utility.ExtractValue(page, "<title>(?<val>[^<]*)</title>"));
             Assert.Equal("", Utility.ExtractValue(page, "<nothing>(?<val>.*)</nothing>"));
-            Assert.Equal(player, Utility.GetRedirect(player));
+            // More calls than a host has connections: each one gives its connection back.
+            for (int i = 0; i < 3; i++)
+                Assert.Equal(player, Utility.GetRedirect(player));
 
             string file = Path.GetTempFileName();
             Utility.GetFile(new Uri(Ui.Server + "/get_video?video_id=cat001&fmt=5"), file);

@@ -32,9 +32,6 @@ namespace DesktopTube.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Properties.Settings.Default["VideoFeedUrl"] = Server + "/feeds/api/videos";
-            // Utility.GetRedirect leaves its response open, holding one of the two connections a
-            // host gets by default, which would hold up the downloads of later tests.
-            System.Net.ServicePointManager.DefaultConnectionLimit = 20;
             VideoServer.Program.Start(Port);
         }
 

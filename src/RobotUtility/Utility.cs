@@ -24,15 +24,15 @@ namespace RobotUtility
 		/// <returns>Web page contents</returns>
 		public static string GetPage(Uri url)
 		{
+			HttpWebResponse resp = null;
 			try
 			{
 				//Set up the web request
 				HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-				HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
+				resp = (HttpWebResponse)req.GetResponse();
 				Stream respStream = resp.GetResponseStream();
-				// Pages are decoded as ASCII, so any byte above 127 becomes '?' in the returned
-				// text.
-				StreamReader sr = new StreamReader(respStream, Encoding.ASCII);
+				// Pages are decoded as UTF-8, which reads plain ASCII pages the same.
+				StreamReader sr = new StreamReader(respStream, Encoding.UTF8);
 				string ret = sr.ReadToEnd();
 				sr.Close();
 				respStream.Close();
@@ -40,6 +40,9 @@ namespace RobotUtility
 			}
 			catch (Exception e)
 			{
+				// A response that was opened is closed, so that its connection is released.
+				if (resp != null)
+					resp.Close();
 				// Every failure, including a cast of a non-HTTP request, is rethrown with the
 				// address attached and the original kept as the inner exception.
 				throw new ApplicationException("Error downloading web page " + url.ToString(), e);
@@ -52,18 +55,20 @@ namespace RobotUtility
 		/// <param name="file">File destination for downloaded resource</param>
 		public static void GetFile(Uri url, string file)
 		{
+			WebResponse resp = null;
+			FileStream saveFileStream = null;
 			try
 			{
 				//Set up the web request
 				WebRequest req = WebRequest.Create(url);
-				WebResponse resp = req.GetResponse();
+				resp = req.GetResponse();
 				if (resp != null)
 				{
 					//Get the response stream
 					Stream respStream = resp.GetResponseStream();
 
 					//Create our custom stream for writing the data
-					FileStream saveFileStream = new FileStream(file, FileMode.Create);
+					saveFileStream = new FileStream(file, FileMode.Create);
 					BinaryWriter saveWriter = new BinaryWriter(saveFileStream);
 
 					//Save data
@@ -92,6 +97,11 @@ namespace RobotUtility
 			}
 			catch (Exception e)
 			{
+				// A failed transfer leaves neither the file nor the response open.
+				if (saveFileStream != null)
+					saveFileStream.Close();
+				if (resp != null)
+					resp.Close();
 				throw new ApplicationException("Error downloading file : " + url.ToString() + " to file " + file, e);
 			}
 		}
@@ -109,7 +119,10 @@ namespace RobotUtility
 				HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
 				// ResponseUri is the address after any automatic redirects were followed, so a
 				// link that does not redirect returns its own address.
-				return new Uri(resp.ResponseUri.AbsoluteUri);
+				Uri ret = new Uri(resp.ResponseUri.AbsoluteUri);
+				// The response is closed, so that its connection goes back to the pool.
+				resp.Close();
+				return ret;
 			}
 			catch (Exception e)
 			{
