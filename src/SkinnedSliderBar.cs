@@ -31,12 +31,12 @@ namespace DesktopTube
             {
 
                 g.DrawImage(imgB, new Rectangle(0, 0, this.Width, this.Height), 0, 0, imgB.Width, imgB.Height, GraphicsUnit.Pixel);
-                // The filled width is Length * Value / Maximum, e.g. 100 * 30 / 60 = 50 px.
-                // Maximum starts at 0, which yields an infinite width, and the exception that
-                // follows is swallowed by the catch.
-                float fLen = Convert.ToSingle(intLen) * Convert.ToSingle(intValue) / Convert.ToSingle(intMax);
-                // The foreground is drawn 14 px high, no matter how tall the control is.
-                g.DrawImage(imgF, new Rectangle(0, 0, Convert.ToInt32(fLen), 14), 0, 0, Convert.ToInt32(fLen), imgB.Height, GraphicsUnit.Pixel);
+                // The filled width is Length * (Value - Minimum) / (Maximum - Minimum), e.g.
+                // 100 * 30 / 60 = 50 px. Maximum and Minimum start at 0, which yields an infinite
+                // width, and the exception that follows is swallowed by the catch.
+                float fLen = Convert.ToSingle(intLen) * Convert.ToSingle(intValue - intMin) / Convert.ToSingle(intMax - intMin);
+                // The foreground is drawn as tall as the control, as the background is.
+                g.DrawImage(imgF, new Rectangle(0, 0, Convert.ToInt32(fLen), this.Height), 0, 0, Convert.ToInt32(fLen), imgF.Height, GraphicsUnit.Pixel);
 
                 // The tip image is drawn at the position computed from Value2 and Maximum2.
                 if (intValue2 > 0)
@@ -92,6 +92,7 @@ namespace DesktopTube
             set
             {
                 intMax = value;
+                this.Invalidate();
             }
         }
         private int intMax2;
@@ -102,6 +103,7 @@ namespace DesktopTube
             set
             {
                 intMax2 = value;
+                this.Invalidate();
             }
         }
 
@@ -113,6 +115,7 @@ namespace DesktopTube
             set
             {
                 intMin = value;
+                this.Invalidate();
             }
         }
         private int intValue;
@@ -123,8 +126,8 @@ namespace DesktopTube
             set
             {
                 intValue = value;
-                // Setting Value redraws immediately, but the Maximum, Maximum2, Minimum and Value2
-                // setters do not.
+                // Setting Value redraws immediately; the Maximum, Maximum2, Minimum and Value2
+                // setters ask for a redraw.
                 this.Refresh();
             }
         }
@@ -134,6 +137,7 @@ namespace DesktopTube
             set
             {
                 intValue2 = value;
+                this.Invalidate();
             }
         }
 
