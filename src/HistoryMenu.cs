@@ -41,7 +41,7 @@ namespace DesktopTube
         int Skip([In, MarshalAs(UnmanagedType.U4)] int celt);
 
         void Reset();
-        void Clone(out ITravelLogEntry ppenum);
+        void Clone(out IEnumTravelLogEntry ppenum);
     }
 
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("7EBFDD87-AD18-11d3-A4C5-00C04F72D6B8")]

@@ -28,6 +28,8 @@ namespace DesktopTube
             if ((lObjPtr == IntPtr.Zero) || (lRes != 0)) return hilist;
                  
             ITravelLogStg tls = Marshal.GetObjectForIUnknown(lObjPtr) as ITravelLogStg;
+            // The object holds its own reference; the one that QueryService handed out is released.
+            Marshal.Release(lObjPtr);
             if (tls != null)
             {
                 int lActualEntryCount = 0;
@@ -37,7 +39,7 @@ namespace DesktopTube
                 else tls.GetCount((int)TLENUMF.TLEF_RELATIVE_FORE, out lActualEntryCount);
 
                 // When there are no entries in the chosen direction, nothing is enumerated.
-                if (lActualEntryCount == 0) return hilist;
+                if (lActualEntryCount == 0) { Marshal.ReleaseComObject(tls); return hilist; }
 
 
                 IEnumTravelLogEntry itle = null;
@@ -46,7 +48,7 @@ namespace DesktopTube
                 if (Dir == HistoryDirection.HistBack) tls.EnumEntries((int)TLENUMF.TLEF_RELATIVE_BACK, out itle);
                 else tls.EnumEntries((int)TLENUMF.TLEF_RELATIVE_FORE, out itle);
 
-                if (itle == null) return hilist;
+                if (itle == null) { Marshal.ReleaseComObject(tls); return hilist; }
 
  
                 lRes = 0;
@@ -83,14 +85,17 @@ namespace DesktopTube
                             hi.Title = Marshal.PtrToStringUni(ntpStr);
                             hilist.Add(hi);
                         }
+                        // The entry allocated both strings with the task allocator.
+                        Marshal.FreeCoTaskMem(ntpStr);
+                        Marshal.FreeCoTaskMem(ntpStr2);
                     }
                     lRes = itle.Next(1, out itl, out pceltFetched);
 
                     Marshal.ThrowExceptionForHR(lRes);
                     counter++;
             }
-            // The enumerator and the storage are released only on the path that reaches this
-            // point.
+            // The enumerator and the storage are released here; the early returns above release
+            // the storage, and an error thrown in the loop releases neither.
             System.Runtime.InteropServices.Marshal.ReleaseComObject(itle);
             System.Runtime.InteropServices.Marshal.ReleaseComObject(tls);
             }
