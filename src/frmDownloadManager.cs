@@ -149,7 +149,7 @@ namespace DesktopTube
                         ReadFileStream = new FileStream(frmDownloadManager.SaveFilePath, FileMode.Open);
 
                         // Load our object
-                        List<frmDownloadManager.DownloadInfo> m_List =
+                        List<frmDownloadManager.DownloadInfo> SavedList =
                             (List<frmDownloadManager.DownloadInfo>)SerializerObj.Deserialize(ReadFileStream);
 
                         // Close the file
@@ -158,13 +158,13 @@ namespace DesktopTube
 
                         // Items keep their saved status. Shutdown saves every item as ToBeResume,
                         // so each one is scheduled again on the first tick.
-                        foreach (DownloadInfo Info in m_List)
+                        foreach (DownloadInfo Info in SavedList)
                         {
                             m_SingleInstance.AddItem(Info);
                         }
 
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         // The file is closed even when it cannot be parsed.
                         if (ReadFileStream != null)
@@ -226,7 +226,7 @@ namespace DesktopTube
         public void Shutdown()
         {
             // Create our list container
-            List<frmDownloadManager.DownloadInfo> m_ListContainer =
+            List<frmDownloadManager.DownloadInfo> ListContainer =
                 new List<frmDownloadManager.DownloadInfo>();
 
             DownloadInfo Info;
@@ -246,7 +246,7 @@ namespace DesktopTube
                 // Every saved item, busy or not, is marked ToBeResume. On the next start a new
                 // download is begun to DestPath once its time has passed.
                 Info.Status = DownloadInfo.DownloadStatus.ToBeResume;
-                m_ListContainer.Add(Item.Tag as Object as DownloadInfo );
+                ListContainer.Add(Info);
             }
 
 
@@ -259,7 +259,7 @@ namespace DesktopTube
 
             // Serialize the object and write the contents
             // to the file
-            SerializerObj.Serialize(WriteFileStream, m_ListContainer);
+            SerializerObj.Serialize(WriteFileStream, ListContainer);
 
             WriteFileStream.Close();
         }
@@ -328,12 +328,12 @@ namespace DesktopTube
                 {
                     try
                     {
-                      string strVideoPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) +
+                      string strAppDataPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) +
                                                             "\\DesktopeTube";
 
                         // update the new thumbnail image
                         ThumbnailPicture.BackgroundImage =
-                            Image.FromFile(strVideoPath +
+                            Image.FromFile(strAppDataPath +
                             "\\data\\cache\\file" + Info.ThumbnailUrl.Replace("http://", "").Replace("/", "_") + ".jpg");
                     }
                     catch
@@ -376,8 +376,6 @@ namespace DesktopTube
                             
                             // start the download
                             WebClient Web = new WebClient();
-                            // VideoID holds the media URL.
-                            string MediaURL = Info.VideoID;
 
                             // WebClient raises these events on the thread that started the
                             // download. This is the UI thread of the timer tick, so the handlers
@@ -389,9 +387,9 @@ namespace DesktopTube
                             Info.Status = DownloadInfo.DownloadStatus.Downloading;  // update its status
                             Info.SetWebClient(Web);
 
-                            // The row is passed as the user token, and both handlers recover it
-                            // from e.UserState.
-                            Web.DownloadFileAsync(new Uri(MediaURL), Info.DestPath, Item);
+                            // VideoID holds the media URL. The row is passed as the user token,
+                            // and both handlers recover it from e.UserState.
+                            Web.DownloadFileAsync(new Uri(Info.VideoID), Info.DestPath, Item);
                             Item.SubItems[2].Text = "Downloading..."; // update its status and start the download process.
                         }
                         else
