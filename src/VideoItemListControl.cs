@@ -545,16 +545,16 @@ namespace DesktopTube
         private void VideoItem_OnItemClick(object sender, EventArgs e)
         {
             // deselect all
-            VideoItem sellist = sender as VideoItem;
+            VideoItem ClickedItem = sender as VideoItem;
             // A playlist row clears only this control's rows. Other rows clear the list named by
             // their parent control.
-            if (sellist.Info.ThisPlayList)
+            if (ClickedItem.Info.ThisPlayList)
                 DeselectGlobalPlayList();
             else
-                DeselectAll(sellist.ParentControl.Name);
+                DeselectAll(ClickedItem.ParentControl.Name);
             // set this control as selected
-            (sender as VideoItem).Selected = true;
-            this.m_SelectedItem = (sender as VideoItem);
+            ClickedItem.Selected = true;
+            this.m_SelectedItem = ClickedItem;
             if (OnItemClick != null)
                 this.OnItemClick(sender, e);
             // Takes focus back so later key releases reach VideoItemListControl_KeyUp.

@@ -34,9 +34,9 @@ namespace DesktopTube
 			get { return this; }
 		}
 
-		public void Add(VideoInfo newField)
+		public void Add(VideoInfo newInfo)
 		{
-			lstArray.Add(newField);
+			lstArray.Add(newInfo);
 		}
 
 		public void Clear()
