@@ -12,10 +12,8 @@ namespace DesktopTube
             List<HistoryInfo> hilist = new List<HistoryInfo>();
 
 
-            SHDocVw.IWebBrowser2 wb = null;
-
             // The WebBrowser must have created its ActiveX instance before this call.
-            wb = (SHDocVw.IWebBrowser2)(webBrowser.ActiveXInstance);
+            SHDocVw.IWebBrowser2 wb = (SHDocVw.IWebBrowser2)(webBrowser.ActiveXInstance);
 
             IServiceProvider isp = wb as IServiceProvider;
             // Each early return gives back the empty list, so callers never receive null.
@@ -51,18 +49,16 @@ namespace DesktopTube
                 if (itle == null) { Marshal.ReleaseComObject(tls); return hilist; }
 
  
-                lRes = 0;
                 ITravelLogEntry itl = null;
                 int pceltFetched = 0;
-                IntPtr ntpStr = IntPtr.Zero;
-                IntPtr ntpStr2 = IntPtr.Zero;
+                IntPtr ntpTitle = IntPtr.Zero;
+                IntPtr ntpUrl = IntPtr.Zero;
 
                 lRes = itle.Next(1, out itl, out pceltFetched);
 
                 // A failing HRESULT throws, but S_FALSE (1) passes and ends the loop, since the
                 // loop runs only while the result is 0.
                 Marshal.ThrowExceptionForHR(lRes);
-                int counter = 0;
                 while (lRes == 0)
                 {
                     if (itl != null)
@@ -70,29 +66,28 @@ namespace DesktopTube
                         HistoryInfo hi;
                         hi = new HistoryInfo();
 
-                        ntpStr = IntPtr.Zero;
-                        ntpStr2 = IntPtr.Zero;
+                        ntpTitle = IntPtr.Zero;
+                        ntpUrl = IntPtr.Zero;
 
-                        itl.GetTitle(out ntpStr);
-                        itl.GetURL(out ntpStr2);
+                        itl.GetTitle(out ntpTitle);
+                        itl.GetURL(out ntpUrl);
 
 
                         // Entries missing a title or a URL are skipped, so the list can hold fewer
                         // items than the count reported.
-                        if ((ntpStr2 != IntPtr.Zero) && (ntpStr != IntPtr.Zero))
+                        if ((ntpUrl != IntPtr.Zero) && (ntpTitle != IntPtr.Zero))
                         {
-                            hi.Url = Marshal.PtrToStringUni(ntpStr2);
-                            hi.Title = Marshal.PtrToStringUni(ntpStr);
+                            hi.Url = Marshal.PtrToStringUni(ntpUrl);
+                            hi.Title = Marshal.PtrToStringUni(ntpTitle);
                             hilist.Add(hi);
                         }
                         // The entry allocated both strings with the task allocator.
-                        Marshal.FreeCoTaskMem(ntpStr);
-                        Marshal.FreeCoTaskMem(ntpStr2);
+                        Marshal.FreeCoTaskMem(ntpTitle);
+                        Marshal.FreeCoTaskMem(ntpUrl);
                     }
                     lRes = itle.Next(1, out itl, out pceltFetched);
 
                     Marshal.ThrowExceptionForHR(lRes);
-                    counter++;
             }
             // The enumerator and the storage are released here; the early returns above release
             // the storage, and an error thrown in the loop releases neither.
