@@ -72,15 +72,15 @@ namespace RobotUtility
 					BinaryWriter saveWriter = new BinaryWriter(saveFileStream);
 
 					//Save data
-					byte[] lar = new byte[1024];
-					int l = 0;
+					byte[] buffer = new byte[1024];
+					int count = 0;
 					// Read may return fewer bytes than asked for; only zero means the end of the
 					// stream, so each write uses the count actually read.
-					l = respStream.Read(lar, 0, lar.GetLength(0));
-					while (l > 0)
+					count = respStream.Read(buffer, 0, buffer.GetLength(0));
+					while (count > 0)
 					{
-						saveWriter.Write(lar, 0, l);
-						l = respStream.Read(lar, 0, lar.GetLength(0));
+						saveWriter.Write(buffer, 0, count);
+						count = respStream.Read(buffer, 0, buffer.GetLength(0));
 					}
 
 					//Clean up
@@ -143,8 +143,7 @@ namespace RobotUtility
 				Regex r = new Regex(regex, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 				// With no match, or no group named "val", Value is an empty string, so callers
 				// cannot tell "not found" from an empty capture.
-				string ret = r.Match(tosearch).Groups["val"].Value;
-				return ret;
+				return r.Match(tosearch).Groups["val"].Value;
 			}
 			catch (Exception e)
 			{
