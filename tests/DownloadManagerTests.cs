@@ -55,10 +55,8 @@ namespace DesktopTube.Tests
         private static Info InfoOf(GLItem item) => (Info)item.Tag;
         private static WebClient Web(GLItem item) => InfoOf(item).GetWebClient();
         private static string Status(GLItem item) => item.SubItems[2].Text;
-        private static void Call(object o, string name, params object[] args) =>
-            o.GetType().GetMethod(name, Any).Invoke(o, args);
         private static bool TickUntil(frmDownloadManager dm, Func<bool> done) =>
-            Ui.Until(() => { Call(dm, "SchedulerTimer_Tick", null, EventArgs.Empty); return done(); });
+            Ui.Until(() => { Ui.Call(dm, "SchedulerTimer_Tick", null, EventArgs.Empty); return done(); });
 
         private static VideoInfo Video(string id)
         {
@@ -132,8 +130,8 @@ namespace DesktopTube.Tests
                 WebClient first = Web(list.Items[0]), second = Web(list.Items[1]);
                 ToolStripMenuItem remove = (ToolStripMenuItem)Get(dm, "removeDownloadToolStripMenuItem");
 
-                Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 50, list.HeaderHeight + 5, 0));
-                Call(list, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                Ui.Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 50, list.HeaderHeight + 5, 0));
+                Ui.Call(list, "OnKeyDown", new KeyEventArgs(Keys.Delete));
                 Assert.Equal(1, list.Items.Count);
                 Assert.Same(second, Web(list.Items[0]));
                 Assert.True(Ui.Until(() => !first.IsBusy));
@@ -141,7 +139,7 @@ namespace DesktopTube.Tests
                 list.ContextMenuStrip.Show(list, new Point(50, 5));
                 Assert.False(remove.Enabled);
                 list.ContextMenuStrip.Close();
-                Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 50, list.HeaderHeight + 5, 0));
+                Ui.Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 50, list.HeaderHeight + 5, 0));
                 list.ContextMenuStrip.Show(list, new Point(50, list.HeaderHeight + 5));
                 Assert.True(remove.Enabled);
                 remove.PerformClick();
